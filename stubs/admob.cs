@@ -1,4 +1,4 @@
-// Stand-in for the AdMob plug-in: it shows no ads, it only keeps which banners are up and how many interstitials were loaded.
+// Stand-in for the AdMob plug-in: it shows no ads, it keeps the banners up and counts the interstitials loaded.
 using System;
 using System.Collections.Generic;
 
