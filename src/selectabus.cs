@@ -1,9 +1,7 @@
 using UnityEngine;
 
 public class selectabus : MonoBehaviour {
-	/// <summary>
-	/// Static so the value survives scene loads; buscolor reads it when the level scene starts.
-	/// </summary>
+	//static so it survives scene loads; buscolor reads it in the level scene
 	public static int bus_number;
 
 	//click event for bus 1

@@ -1,16 +1,13 @@
-// Stand-in for the Unity engine: only what src/ calls, and the little the host needs to drive it. It draws nothing.
+// Stand-in for the Unity engine: only what src/ and the host call. It draws nothing.
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine {
 	public class Object {
 		public string name;
-		public static Object Instantiate (Object original) {
-			return new GameObject (original.name + "(Clone)");
-		}
+		public static Object Instantiate (Object original) { return new GameObject (original.name + "(Clone)"); }
 	}
 	public class Material : Object { }
 	public class Collision { public GameObject gameObject; }
@@ -24,21 +21,15 @@ namespace UnityEngine {
 			Application.scene.Add (this);
 			transform = AddComponent<Transform> ();
 		}
-		public static GameObject Find (string name) {
-			return Application.scene.Find (g => g.name == name);
-		}
+		public static GameObject Find (string name) { return Application.scene.Find (g => g.name == name); }
 		public void SetActive (bool value) { activeSelf = value; }
-		public T GetComponent<T> () where T : Component {
-			return components.OfType<T> ().FirstOrDefault ();
-		}
+		public T GetComponent<T> () where T : Component { return components.OfType<T> ().FirstOrDefault (); }
 		public T AddComponent<T> () where T : Component, new () {
-			T c = new T ();
-			c.gameObject = this;
+			T c = new T { gameObject = this };
 			components.Add (c);
 			c.Call ("Awake");
 			return c;
 		}
-		//private methods too, as Unity's messages are
 		public void SendMessage (string method, object arg = null) {
 			foreach (Component c in components.ToArray ()) c.Call (method, arg);
 		}
@@ -46,7 +37,6 @@ namespace UnityEngine {
 	public class Component : Object {
 		public GameObject gameObject;
 		internal bool started;
-		public Transform transform { get { return gameObject.transform; } }
 		internal void Call (string method, object arg = null) {
 			MethodInfo m = GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			if (m != null) m.Invoke (this, m.GetParameters ().Length == 0 ? null : new[] { arg });
@@ -56,15 +46,14 @@ namespace UnityEngine {
 	public class Renderer : Component { }
 	public class Rigidbody : Component { }
 	public class Transform : Component {
-		public Vector3 position;
-		public Vector3 eulerAngles;
+		public Vector3 position, eulerAngles;
 		public void LookAt (Transform target) {
 			float x = target.position.x - position.x, y = target.position.y - position.y, z = target.position.z - position.z;
 			eulerAngles = new Vector3 (-MathF.Atan2 (y, MathF.Sqrt (x * x + z * z)), MathF.Atan2 (x, z), 0) * (180 / MathF.PI);
 		}
 		public void Rotate (Vector3 axis, float angle) {
-			float length = MathF.Sqrt (axis.x * axis.x + axis.y * axis.y + axis.z * axis.z);
-			if (length > 0) eulerAngles = eulerAngles + axis * (angle / length);
+			Vector3 turn = axis * (angle / MathF.Sqrt (axis.x * axis.x + axis.y * axis.y + axis.z * axis.z));
+			eulerAngles = new Vector3 (eulerAngles.x + turn.x, eulerAngles.y + turn.y, eulerAngles.z + turn.z);
 		}
 	}
 	public struct Vector3 {
@@ -72,7 +61,6 @@ namespace UnityEngine {
 		public static Vector3 up = new Vector3 (0, 1, 0);
 		public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 		public static Vector3 operator * (Vector3 v, float f) { return new Vector3 (v.x * f, v.y * f, v.z * f); }
-		public static Vector3 operator + (Vector3 a, Vector3 b) { return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z); }
 	}
 	public static class Time { public static float deltaTime = 0.02f; }
 	public static class RenderSettings { public static Material skybox; }
@@ -82,13 +70,11 @@ namespace UnityEngine {
 		public static bool GetKey (string name) { return name == held; }
 	}
 	public static class Resources {
-		public static Object Load (string path) {
-			return File.Exists (Path.Combine (AppContext.BaseDirectory, "Resources", path + ".prefab")) ? new Object { name = path } : null;
-		}
+		public static Object Load (string path) { return System.IO.File.Exists (AppContext.BaseDirectory + "Resources/" + path + ".prefab") ? new Object { name = path } : null; }
 	}
 	public static class Application {
 		public static List<GameObject> scene = new List<GameObject> ();
-		//set by the host: the scenes by index, and what builds a scene
+		//the host's: scenes by index, and what builds a scene
 		public static string[] levels;
 		public static Action<string> onLoad;
 		public static string loadedLevelName;
@@ -99,7 +85,6 @@ namespace UnityEngine {
 			loadedLevelName = name;
 			onLoad (name);
 		}
-		//one frame: Start once per component, then Update, then LateUpdate
 		public static void Frame () {
 			Component[] all = scene.SelectMany (g => g.components).ToArray ();
 			foreach (Component c in all) if (!c.started) { c.started = true; c.Call ("Start"); }

@@ -1,4 +1,4 @@
-// Stand-in for the AdMob plug-in: it shows no ads, it keeps the banners up and counts the interstitials loaded.
+// Stand-in for the AdMob plug-in: it shows no ads, only keeps the banners up and counts interstitials.
 using System;
 using System.Collections.Generic;
 
@@ -11,15 +11,14 @@ namespace admob {
 		public Action<string, string> interstitialEventHandler;
 		public void initAdmob (string bannerID, string fullID) { }
 		public void loadInterstitial () { interstitials++; }
-		public void showNativeBannerRelative (AdSize size, int position, int marginY, string nativeID, string instanceName) { banners.Add (instanceName); }
-		public void showBannerRelative (AdSize size, int position, int marginY, string instanceName) { banners.Add (instanceName); }
+		public void showNativeBannerRelative (AdSize size, AdPosition position, int marginY, string nativeID, string instanceName) { banners.Add (instanceName); }
+		public void showBannerRelative (AdSize size, AdPosition position, int marginY, string instanceName) { banners.Add (instanceName); }
 		public void removeNativeBanner (string instanceName) { banners.Remove (instanceName); }
 	}
 	public class AdmobEvent { public const string onAdClosed = "onAdClosed"; }
-	public class AdPosition { public const int TOP_CENTER = 1, BOTTOM_CENTER = 2, BOTTOM_RIGHT = 3; }
+	public enum AdPosition { TOP_CENTER, BOTTOM_CENTER, BOTTOM_RIGHT }
 	public class AdSize {
 		public static AdSize Banner = new AdSize (320, 50);
-		public int width, height;
-		public AdSize (int width, int height) { this.width = width; this.height = height; }
+		public AdSize (int width, int height) { }
 	}
 }
