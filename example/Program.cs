@@ -32,6 +32,7 @@ public static class Program {
 	public static string Run (string line) {
 		string[] w = (line + " ").Split (' ');
 		Admob ads = Admob.Instance ();
+		Input.last = Input.held;
 		Input.held = w[0] == "key" ? w[1] : null;
 		if (w[0] == "frame" || w[0] == "key") Application.Frame ();
 		else if (w[0] == "adclosed") ads.interstitialEventHandler?.Invoke (AdmobEvent.onAdClosed, "");

@@ -25,6 +25,7 @@ public class homeball : MonoBehaviour {
 	public void start(){
 		admob.Admob.Instance ().removeNativeBanner ("main1");
 		admob.Admob.Instance ().removeNativeBanner ("main2");
+		admob.Admob.Instance ().interstitialEventHandler -= AdClose;
 		Application.LoadLevel ("carselection");
 	}
 	// Update is called once per frame

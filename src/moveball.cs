@@ -10,7 +10,7 @@ public class moveball : MonoBehaviour {
 
 	void Update () {
 			// Pressing R reloads the current scene, restarting the level.
-			if (Input.GetKey ("r")) {
+			if (Input.GetKeyDown ("r")) {
 				Application.LoadLevel (Application.loadedLevel);
 			}
 	}

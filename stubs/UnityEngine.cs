@@ -30,7 +30,7 @@ namespace UnityEngine {
 			c.Call ("Awake");
 			return c;
 		}
-		public void SendMessage (string method, object arg = null) {
+		public void SendMessage (string method, object arg) {
 			foreach (Component c in components.ToArray ()) c.Call (method, arg);
 		}
 	}
@@ -66,15 +66,15 @@ namespace UnityEngine {
 	public static class RenderSettings { public static Material skybox; }
 	public static class Debug { public static void Log (object message) { Console.WriteLine (message); } }
 	public static class Input {
-		public static string held;
-		public static bool GetKey (string name) { return name == held; }
+		public static string held, last;
+		public static bool GetKeyDown (string name) { return name == held && name != last; }
 	}
 	public static class Resources {
 		public static Object Load (string path) { return System.IO.File.Exists (AppContext.BaseDirectory + "Resources/" + path + ".prefab") ? new Object { name = path } : null; }
 	}
 	public static class Application {
 		public static List<GameObject> scene = new List<GameObject> ();
-		//the host's: scenes by index, and what builds a scene
+		//set by the host
 		public static string[] levels;
 		public static Action<string> onLoad;
 		public static string loadedLevelName;

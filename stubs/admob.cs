@@ -1,4 +1,4 @@
-// Stand-in for the AdMob plug-in: it shows no ads, only keeps the banners up and counts interstitials.
+// Stand-in for the AdMob plug-in: shows no ads; keeps banner names, counts interstitials.
 using System;
 using System.Collections.Generic;
 

@@ -18,7 +18,7 @@ public class jobs {
 		Go ("load home;frame");
 	}
 
-	//runs typed lines; gives the last state printed, then the log
+	//last state line, then the log
 	string Go (string lines) { return lines.Split (';').Select (Program.Run).ToArray ().Last () + log; }
 
 	[Theory]
