@@ -42,12 +42,11 @@ public class homeball : MonoBehaviour {
 	/// </summary>
 	void AdClose(string eventName, string msg)
 	{
-		admob.Admob A = admob.Admob.Instance();
 		if (eventName == admob.AdmobEvent.onAdClosed)
 			 {
 				
 			loadtime = -1;
-			A.loadInterstitial();
+			admob.Admob.Instance ().loadInterstitial();
 
 		}
 
