@@ -57,7 +57,6 @@ public class homeball : MonoBehaviour {
 	}
 	public void share(){
 	
-		admob.AdSize addd = new admob.AdSize (250, 250);
 		admob.Admob.Instance ().showBannerRelative (admob.AdSize.Banner, admob.AdPosition.BOTTOM_CENTER, 0, "defaultBanner");
 
 	}
